@@ -1160,7 +1160,7 @@ namespace ValneRen
                 stg = stg + "Autogen.dll\r\n";
                 wrong = true;
             }
-         if (System.IO.File.Exists(appPath + @"\AgnMergeTool.ini") == false)
+         if (System.IO.File.Exists(appPath + @"\ValneRen.ini") == false)
             {
                 stg = stg + "ValneRen.ini\r\n";
                 wrong = true;
