@@ -1279,7 +1279,7 @@ namespace ValneRen
                 string nom_Fichier = Fs.Name;
 
                 System.Diagnostics.Process maProcess = new System.Diagnostics.Process();
-                maProcess.StartInfo.FileName = @"txt2AGN.exe";
+                maProcess.StartInfo.FileName = @"txt2agn.exe";
                 maProcess.StartInfo.Arguments = "\"" + repertoire_source + @"\txt\" + nom_Fichier + "\" \"" + repertoire_dest + "\"";
                 maProcess.StartInfo.RedirectStandardOutput = false;
                 maProcess.StartInfo.UseShellExecute = true;
@@ -1414,7 +1414,7 @@ namespace ValneRen
         string full_stge = "Location " + num_dalle_AGN.Substring(0, (num_dalle_AGN.Length - 6)) + "\r\nVersion 1091777331\r\n" + full_stg_2write;
 
 
-        string full_stg_write = full_stge + MergeString(stg_1, stg_2);
+        string full_stg_write = full_stge + stg_1 + stg_2;
 
         System.IO.StreamWriter file = new System.IO.StreamWriter(repertoire_dalle3 + num_dalle_AGN);
         file.Write(full_stg_write);
@@ -1478,7 +1478,7 @@ namespace ValneRen
         if (type_ligne == 2) { stg_guid = cbB_GUID_Vegetal.Text; }
         if (type_ligne == 1) { stg_guid = cbB_GUID_Building.Text; }
 
-        stg_tampon = stgA_Trier.Substring(0, (_index+1)) + stg_guid + stgA_Trier.Substring(index2, (stgA_Trier.Length - index2 - 1));
+        stg_tampon = stgA_Trier.Substring(0, _index) + stg_guid + stgA_Trier.Substring(index2 + 1);
         return stg_tampon;
     }
 
@@ -1730,7 +1730,7 @@ namespace ValneRen
         int types = 0;
         types = test_chkB_type(groupe_dalle);
 
-        liste = listNomfichiers(_repertoire + @"\txt", "*.txt"); // attention les repertoires d'entrée doivent contenir 2 dossier les fichiers agn et les fichiers txt
+        liste = listNomfichiers(appPath + @"\" + _repertoire + @"\txt", "*.txt"); // attention les repertoires d'entrée doivent contenir 2 dossier les fichiers agn et les fichiers txt
 
         foreach (string fichier in liste)
         {
@@ -1958,7 +1958,7 @@ namespace ValneRen
         AGN2xml2txt_auto(rep_dalle1, 1);        
 		Replace_buildingHeight_si_mode_manuel(rep_dalle1);
         string rep_dalle3 = rep_dalle1 + @"\new_agn";
-        if (System.IO.Directory.Exists(rep_dalle3) == false) { System.IO.Directory.CreateDirectory(rep_dalle3);}
+        if (System.IO.Directory.Exists(appPath + @"\" + rep_dalle3) == false) { System.IO.Directory.CreateDirectory(appPath + @"\" + rep_dalle3);}
         txt2AGN(rep_dalle1, rep_dalle3);
     }
 
