@@ -587,6 +587,7 @@ namespace ValneRen
             this.txtb_case4.Name = "txtb_case4";
             this.txtb_case4.Size = new System.Drawing.Size(32, 22);
             this.txtb_case4.TabIndex = 32;
+            this.txtb_case4.TextChanged += new System.EventHandler(this.txtb_case_TextChanged);
             // 
             // txtb_case3
             // 
@@ -595,6 +596,7 @@ namespace ValneRen
             this.txtb_case3.Name = "txtb_case3";
             this.txtb_case3.Size = new System.Drawing.Size(32, 22);
             this.txtb_case3.TabIndex = 33;
+            this.txtb_case3.TextChanged += new System.EventHandler(this.txtb_case_TextChanged);
             // 
             // txtb_case2
             // 
@@ -603,6 +605,7 @@ namespace ValneRen
             this.txtb_case2.Name = "txtb_case2";
             this.txtb_case2.Size = new System.Drawing.Size(32, 22);
             this.txtb_case2.TabIndex = 30;
+            this.txtb_case2.TextChanged += new System.EventHandler(this.txtb_case_TextChanged);
             // 
             // txtb_case1
             // 
@@ -611,6 +614,7 @@ namespace ValneRen
             this.txtb_case1.Name = "txtb_case1";
             this.txtb_case1.Size = new System.Drawing.Size(32, 22);
             this.txtb_case1.TabIndex = 31;
+            this.txtb_case1.TextChanged += new System.EventHandler(this.txtb_case_TextChanged);
             // 
             // rdB_imposer
             // 
@@ -730,7 +734,7 @@ namespace ValneRen
             // Frm_principal
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(498, 552);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.grp_Guid);
@@ -2076,6 +2080,13 @@ namespace ValneRen
         }
         else if  (this.Width == 508+431) // écran étendu
         { this.Width = 508; };
+    }
+    private void txtb_case_TextChanged(object sender, EventArgs e)
+    {
+        if (sender == txtb_case1) { _case1 = txtb_case1.Text; }
+        if (sender == txtb_case2) { _case2 = txtb_case2.Text; }
+        if (sender == txtb_case3) { _case3 = txtb_case3.Text; }
+        if (sender == txtb_case4) { _case4 = txtb_case4.Text; }
     }
     private void New_option_added(options opt)
     {
