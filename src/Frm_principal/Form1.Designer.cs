@@ -1075,7 +1075,7 @@ namespace ValneRen
         Stg_a_sauver = Stg_a_sauver.Insert(first_index + 1, " " + path_addon); // on ecrit le dossier ou sont lues les dalles
 
         //enregistrement de la modification:
-        System.IO.StreamWriter Schrg_cfg = new System.IO.StreamWriter(appPath + "//ValneRen.ini");
+        System.IO.StreamWriter Schrg_cfg = new System.IO.StreamWriter(appPath + "//ValneRen.ini", false, System.Text.Encoding.Default);
         Schrg_cfg.Write(Stg_a_sauver);
         Schrg_cfg.Close();
         Schrg_cfg.Dispose();
@@ -1368,7 +1368,7 @@ namespace ValneRen
 
     private int test_chkB_type(int groupe_dalle)
     {
-        int type_a_integrer = 0;
+        int type_a_integrer = -1; // aucun type coché: rien à intégrer
         
 
         if (groupe_dalle == 1) //tester le groupe de dalle1
@@ -1434,6 +1434,7 @@ namespace ValneRen
 
         int first_index = Stg_aTrier.IndexOf("AGNBuildingHeight", 0);        
         int second_index = Stg_aTrier.IndexOf("AGN", first_index + "AGN".Length);
+        if (second_index == -1) { second_index = Stg_aTrier.Length; } // derniere ligne AGN
 
         if (first_index != -1) // regarder si il y a des polygones relevés 
         {
@@ -1530,7 +1531,7 @@ namespace ValneRen
             {
                 Stg_traite = Stg_aTrier.Substring(index, (Stg_aTrier.Length - index));
                 int tes2 = test_type(Stg_traite);
-                if ((tes2 == type) || (type == 0))
+                if ((tes2 == type) || (type == 0 && tes2 != 3))
                 {
                     if ((chkB_util_param.Checked == true) && (chkB_Guid_Veget.Checked == true) && (tes2 == 2)) { Stg_traite2 = replace_guid(Stg_traite, tes2); Stg_traite = Stg_traite2; } // on remplace le guid par celui stocké en mémoire
                     if ((chkB_util_param.Checked == true) && (chkB_Guid_Build.Checked == true) && (tes2 == 1)) { Stg_traite2 = replace_guid(Stg_traite, tes2); Stg_traite = Stg_traite2; } // on remplace le guid par celui stocké en mémoire
@@ -2105,6 +2106,7 @@ namespace ValneRen
         string stg;
 
         index_start = stgAtrier.IndexOf("<" + balise + ">", index_start);          
+        if (index_start == -1) { return ""; } // balise absente
         index_end = stgAtrier.IndexOf("</" + balise + ">", index_start);            
         index_start = index_start + balise.Length + 2;
         stg =stgAtrier.Substring(index_start, (index_end - index_start));
@@ -2127,6 +2129,7 @@ namespace ValneRen
         if (balise == "Autogen2Objects") { balise2 = balise + "Group"; } // cas particulier de la balise Autogen2Objects
         index.nom = balise2;
         index.index_debut = stgAtrier.IndexOf("<" + balise2 + ">", index_recherche);
+        if (index.index_debut == -1) { index.index_next = -1; return index; } // aucun element
         index.index_fin = stgAtrier.IndexOf("</" + balise2 + ">", index.index_debut);
         index.index_next = stgAtrier.IndexOf("<" + balise2 + ">", index.index_fin);
         return index;
@@ -2142,7 +2145,7 @@ namespace ValneRen
         while (index.index_next != -1)
         {
             index = xml_balise2index(stg_inter_balise, balise, index_search);
-            liste.Add(index);
+            if (index.index_debut != -1) { liste.Add(index); }
             index_search = index.index_fin;
         }
         return liste;

@@ -80,5 +80,23 @@ namespace ValneRen.Tests
             Assert.False(System.IO.File.Exists(System.IO.Path.Combine(dossier, @"merge/0301232313900.agn")));
             Assert.Contains("Nombre de dalles combinés crées: 3\r\nNombre de dalles non traitées: 1", Ctl<TextBox>(frm, "textBox_status").Text);
         }
+
+        [Fact]
+        public void Combiner_ne_prend_que_les_types_coches_meme_absents_des_dalles_FS9()
+        {
+            Frm_principal frm = Ouvrir();
+            Ecrire(@"buildings/0301232313200.agn", "<AutogenData>", "<vegetationList></vegetationList>", "</AutogenData>"); // FS9 sans aucun élément
+            Ecrire(@"vegetal/0301232313200.agn", "Location 03012323132", "Version 1091777331", vegetation);
+            Ecrire(@"buildings/0301232313300.agn", "Location 03012323133", "Version 1091777331", "AGNBuildingHeight 0.50 0.30 0.15 0.05", building, vegetation);
+            Ecrire(@"vegetal/0301232313300.agn", "Location 03012323133", "Version 1091777331", "AGNRectangularVegetation {33333333-3333-3333-3333-333333333333} 1 1 1 1");
+            Ctl<CheckBox>(frm, "chkB_veget1").Checked = true;
+            Ctl<CheckBox>(frm, "chkB_veget2").Checked = false; // groupe 2: aucun type
+
+            Cliquer(frm, "btn_combine");
+
+            Assert.Equal(new[] { "Location 03012323132", "Version 1091777331", "AGNBuildingHeight 0.00 0.00 0.00 0.00" }, Lire(@"merge/0301232313200.agn"));
+            Assert.Equal(new[] { "Location 03012323133", "Version 1091777331", "AGNBuildingHeight 0.50 0.30 0.15 0.05", building, vegetation },
+                         Lire(@"merge/0301232313300.agn"));
+        }
     }
 }
