@@ -851,7 +851,7 @@ namespace ValneRen
     public string _guid_house_2;
     public string _guid_house_3;
 
-    public string appPath=System.Windows.Forms.Application.StartupPath.ToString();
+    public string appPath=System.Windows.Forms.Application.StartupPath;
     public string rep_dalle1 = "buildings";
     public string rep_dalle2 = "vegetal";
     public string rep_merge = "merge";
@@ -1059,7 +1059,7 @@ namespace ValneRen
         first_index = Stg_a_sauver.IndexOf("*", first_index + 1);
         second_index = Stg_a_sauver.IndexOf("*", first_index + 1);
         Stg_a_sauver = Stg_a_sauver.Remove(first_index + 1, (second_index - first_index - 1));//suppression entre les *
-        Stg_a_sauver = Stg_a_sauver.Insert(first_index + 1, "\r\n" + cbB_GUID_Vegetal.Items[0].ToString() + "\r\n" +
+        Stg_a_sauver = Stg_a_sauver.Insert(first_index + 1, "\r\n" + cbB_GUID_Vegetal.Items[0] + "\r\n" +
                                                                   cbB_GUID_Vegetal.Items[1] + "\r\n" +
                                                                   cbB_GUID_Vegetal.Items[2] + "\r\n");
 
@@ -1493,7 +1493,6 @@ namespace ValneRen
     {
         string Stg_tampon = "";
         string Stg_traite = "";
-        string Stg_traite2 = "";
         int index = 0;
         int index2 = 0;
         int compteur_lignes = 0;
@@ -1516,11 +1515,11 @@ namespace ValneRen
             if ((index != -1) && (index2 != -1))
             {
                 Stg_traite = Stg_aTrier.Substring(index, (index2 - index)); // (index2- index)
-                int tes2 = test_type(Stg_traite);
-                if ((tes2 == type) || (type == 0 && tes2 != 3))
+                int type_ligne = test_type(Stg_traite);
+                if ((type_ligne == type) || (type == 0 && type_ligne != 3))
                 {
-                    if ((chkB_util_param.Checked == true) && (chkB_Guid_Veget.Checked == true) && (tes2 == 2)) { Stg_traite2 = replace_guid(Stg_traite, tes2); Stg_traite = Stg_traite2; } // on remplace le guid par celui stocké en mémoire
-                    if ((chkB_util_param.Checked == true) && (chkB_Guid_Build.Checked == true) && (tes2 == 1)) { Stg_traite2 = replace_guid(Stg_traite, tes2); Stg_traite = Stg_traite2; } // on remplace le guid par celui stocké en mémoire
+                    if ((chkB_util_param.Checked == true) && (chkB_Guid_Veget.Checked == true) && (type_ligne == 2)) { Stg_traite = replace_guid(Stg_traite, type_ligne); } // on remplace le guid par celui stocké en mémoire
+                    if ((chkB_util_param.Checked == true) && (chkB_Guid_Build.Checked == true) && (type_ligne == 1)) { Stg_traite = replace_guid(Stg_traite, type_ligne); } // on remplace le guid par celui stocké en mémoire
                     Stg_tampon += Stg_traite;
                     compteur_lignes++;
                 }
@@ -1530,11 +1529,11 @@ namespace ValneRen
             if ((index != -1) && (index2 == -1))
             {
                 Stg_traite = Stg_aTrier.Substring(index, (Stg_aTrier.Length - index));
-                int tes2 = test_type(Stg_traite);
-                if ((tes2 == type) || (type == 0 && tes2 != 3))
+                int type_ligne = test_type(Stg_traite);
+                if ((type_ligne == type) || (type == 0 && type_ligne != 3))
                 {
-                    if ((chkB_util_param.Checked == true) && (chkB_Guid_Veget.Checked == true) && (tes2 == 2)) { Stg_traite2 = replace_guid(Stg_traite, tes2); Stg_traite = Stg_traite2; } // on remplace le guid par celui stocké en mémoire
-                    if ((chkB_util_param.Checked == true) && (chkB_Guid_Build.Checked == true) && (tes2 == 1)) { Stg_traite2 = replace_guid(Stg_traite, tes2); Stg_traite = Stg_traite2; } // on remplace le guid par celui stocké en mémoire
+                    if ((chkB_util_param.Checked == true) && (chkB_Guid_Veget.Checked == true) && (type_ligne == 2)) { Stg_traite = replace_guid(Stg_traite, type_ligne); } // on remplace le guid par celui stocké en mémoire
+                    if ((chkB_util_param.Checked == true) && (chkB_Guid_Build.Checked == true) && (type_ligne == 1)) { Stg_traite = replace_guid(Stg_traite, type_ligne); } // on remplace le guid par celui stocké en mémoire
                     Stg_tampon += Stg_traite;
                     compteur_lignes++;
                 }
@@ -1610,17 +1609,17 @@ namespace ValneRen
     private void purgetxt()
     {
         // suppr les fichiers txt du repertoire:
-        foreach (string chamin in System.IO.Directory.GetFiles(appPath + @"\" + rep_dalle1 + @"\txt", "*.txt", System.IO.SearchOption.TopDirectoryOnly))
+        foreach (string chemin in System.IO.Directory.GetFiles(appPath + @"\" + rep_dalle1 + @"\txt", "*.txt", System.IO.SearchOption.TopDirectoryOnly))
         {
-            System.IO.File.Delete(chamin);
+            System.IO.File.Delete(chemin);
         }
-        foreach (string chamin in System.IO.Directory.GetFiles(appPath + @"\" + rep_dalle2 + @"\txt", "*.txt", System.IO.SearchOption.TopDirectoryOnly))
+        foreach (string chemin in System.IO.Directory.GetFiles(appPath + @"\" + rep_dalle2 + @"\txt", "*.txt", System.IO.SearchOption.TopDirectoryOnly))
         {
-            System.IO.File.Delete(chamin);
+            System.IO.File.Delete(chemin);
         }
-        foreach (string chamin in System.IO.Directory.GetFiles(appPath + @"\" + rep_merge + @"\txt", "*.txt", System.IO.SearchOption.TopDirectoryOnly))
+        foreach (string chemin in System.IO.Directory.GetFiles(appPath + @"\" + rep_merge + @"\txt", "*.txt", System.IO.SearchOption.TopDirectoryOnly))
         {
-            System.IO.File.Delete(chamin);
+            System.IO.File.Delete(chemin);
         }
         textBox_status.Text = textBox_status.Text + "Purge des dossiers de travail effectué \r\n";
     }
@@ -2008,7 +2007,7 @@ namespace ValneRen
             {
                 toolStripProgressBar2.Value += 1;
                 WriteMergedTXT(valeur);
-                textBox_status.Text = textBox_status.Text + "Le fichier combiné " + valeur.ToString() + " à été crée.\r\n";
+                textBox_status.Text = textBox_status.Text + "Le fichier combiné " + valeur + " à été crée.\r\n";
                 compteur++;
                 this.Refresh();
             }
@@ -2177,7 +2176,7 @@ namespace ValneRen
 
     private void cbB_GUID_Vegetal_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (e.KeyChar == (char)13 || e.KeyChar == '\r')
+        if (e.KeyChar == '\r')
         {
             cbB_GUID_Vegetal.Items.RemoveAt(cbB_GUID_Vegetal.Items.Count - 1);
             cbB_GUID_Vegetal.Items.Insert(0, cbB_GUID_Vegetal.Text);
@@ -2185,7 +2184,7 @@ namespace ValneRen
     }
     private void cbB_GUID_Building_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (e.KeyChar == (char)13 || e.KeyChar == '\r')
+        if (e.KeyChar == '\r')
         {
             cbB_GUID_Building.Items.RemoveAt(cbB_GUID_Building.Items.Count - 1);
             cbB_GUID_Building.Items.Insert(0, cbB_GUID_Building.Text);
@@ -2194,7 +2193,7 @@ namespace ValneRen
     }
     private void cbB_GUID_RowHouse_KeyPress(object sender, KeyPressEventArgs e)
     {
-        if (e.KeyChar == (char)13 ||e.KeyChar == '\r')
+        if (e.KeyChar == '\r')
         {
             cbB_GUID_RowHouse.Items.RemoveAt(cbB_GUID_RowHouse.Items.Count - 1);
             cbB_GUID_RowHouse.Items.Insert(0, cbB_GUID_RowHouse.Text);
