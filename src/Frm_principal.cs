@@ -756,8 +756,8 @@ namespace ValneRen
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "Frm_principal";
             this.Text = "AGN Merge Tool";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_principal_FormClosing);
+            this.Load += new System.EventHandler(this.Frm_principal_Load);
             this.grp_Dalles1.ResumeLayout(false);
             this.grp_Dalles1.PerformLayout();
             this.grp_Dalles2.ResumeLayout(false);
@@ -867,7 +867,7 @@ namespace ValneRen
         InitializeComponent();
     }
 
-    private void Form1_Load(object sender, EventArgs e)
+    private void Frm_principal_Load(object sender, EventArgs e)
     {
         Chargeconfig();  // charge la config préalablement enregistrée
 
@@ -880,7 +880,7 @@ namespace ValneRen
         Aff_status();
     }
 
-    private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+    private void Frm_principal_FormClosing(object sender, FormClosingEventArgs e)
     {
         SaveConfig();
     }
