@@ -869,7 +869,7 @@ namespace ValneRen
 
     private void Frm_principal_Load(object sender, EventArgs e)
     {
-        Chargeconfig();  // charge la config préalablement enregistrée
+        if (System.IO.File.Exists(appPath + "//ValneRen.ini") == true) { Chargeconfig(); }  // charge la config préalablement enregistrée (fichier manquant: signalé par testfirststart)
 
         testfirststart();  // si premiere run, crée les repertoires nécessaires.
 
@@ -882,7 +882,7 @@ namespace ValneRen
 
     private void Frm_principal_FormClosing(object sender, FormClosingEventArgs e)
     {
-        SaveConfig();
+        if (System.IO.File.Exists(appPath + "//ValneRen.ini") == true) { SaveConfig(); }
     }
 
 
@@ -1460,6 +1460,7 @@ namespace ValneRen
 	public System.Collections.Generic.List<string> listNomfichiers(string repertoire, string filtre)
     {
         System.Collections.Generic.List<string> liste = new System.Collections.Generic.List<string>();
+        if (System.IO.Directory.Exists(repertoire) == false) { return liste; } // dossier d'importation absent: aucun fichier
 
         string[] tbl_Directory = System.IO.Directory.GetFiles(repertoire, filtre);
 

@@ -40,6 +40,30 @@ namespace ValneRen.Tests
         }
 
         [Fact]
+        public void Sans_ValneRen_ini_le_fichier_est_nomme_et_le_programme_se_ferme()
+        {
+            System.IO.File.Delete(System.IO.Path.Combine(dossier, "ValneRen.ini"));
+
+            Frm_principal frm = Ouvrir();
+
+            Assert.Contains("ValneRen.ini", messages.Last());
+            Assert.False(frm.Visible);
+        }
+
+        [Fact]
+        public void Un_dossier_d_importation_disparu_ne_ferme_pas_le_programme()
+        {
+            string[] ini = Lire("ValneRen.ini");
+            ini[45] = "Dossier d'importation | " + System.IO.Path.Combine(dossier, "absent");
+            Ecrire("ValneRen.ini", ini);
+
+            Frm_principal frm = Ouvrir();
+
+            Assert.True(frm.Visible);
+            Assert.Equal(" contient: 0 fichiers identique au dossier buildings", Ctl<Label>(frm, "lbl_status_imp").Text);
+        }
+
+        [Fact]
         public void Actualiser_suit_les_fichiers_ajoutes()
         {
             Frm_principal frm = Ouvrir();
