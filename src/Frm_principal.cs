@@ -1433,7 +1433,7 @@ namespace ValneRen
         string Stg_tampon = "";
 
         int first_index = Stg_aTrier.IndexOf("AGNBuildingHeight", 0);        
-        int second_index = Stg_aTrier.IndexOf("AGN", first_index + "AGN".Length);
+        int second_index = Stg_aTrier.IndexOf("AGN", first_index + 1); // +1: index valide même si le texte est vide ou sans AGNBuildingHeight
         if (second_index == -1) { second_index = Stg_aTrier.Length; } // derniere ligne AGN
 
         if (first_index != -1) // regarder si il y a des polygones relevés 
@@ -1511,6 +1511,7 @@ namespace ValneRen
             }                     
 
             index = Stg_aTrier.IndexOf("AGN", index);
+            if (index == -1) { break; } // aucune ligne AGN
             index2 = Stg_aTrier.IndexOf("AGN", index + "AGN".Length);
 
             if ((index != -1) && (index2 != -1))
@@ -1666,7 +1667,7 @@ namespace ValneRen
         int index_start;
 
         System.IO.StreamReader Rdr_cfg = new System.IO.StreamReader(chem_fichier,System.Text.Encoding.Default);
-        string stgImported = Rdr_cfg.ReadLine();
+        string stgImported = Rdr_cfg.ReadLine() ?? ""; // texte vide: pas de premiere ligne
         index_start = stgImported.IndexOf("is not a supported AGN file", 0);
         if (index_start != -1)
         {
@@ -1705,6 +1706,7 @@ namespace ValneRen
             {
                 string stg_a_trier = fichier2string(valeur, repertoire_dalle2);
                 int index = stg_a_trier.IndexOf("AGNBuildingHeight", 0);
+                if (index == -1) { continue; } // pas de AGNBuildingHeight à remplacer
                 int index2 = stg_a_trier.IndexOf("\r\n", index);
                 string Stg_tampon = "AGNBuildingHeight " + _case1 + " " + _case2 + " " + _case3 + " " + _case4 + "\r\n";
                 stg_a_trier = stg_a_trier.Remove(index, (index2 - index) + 2);

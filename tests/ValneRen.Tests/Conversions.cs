@@ -26,6 +26,7 @@ namespace ValneRen.Tests
             Ecrire(@"buildings/0301232313200.agn", "Location 03012323132", "Version 1091777331", "AGNBuildingHeight 0.50 0.30 0.15 0.05", building, vegetation);
             Ecrire(@"buildings/0301232313300.agn", dalle_AgenT);
             Ecrire(@"buildings/0301232313400.agn", dalle_Annotator);
+            Ecrire(@"buildings/0301232313500.agn", "Location 03012323135", "Version 1091777331"); // sans ligne AGN
             Ctl<RadioButton>(frm, "rdB_imposer").Checked = true;
 
             Cliquer(frm, "btn_FS92FSX");
@@ -38,7 +39,8 @@ namespace ValneRen.Tests
             Assert.Equal(new[] { "Location 03012323134", "Version 1091777331", "AGNBuildingHeight 0.00 0.00 0.00 0.00",
                                  "AGNGenericBuilding {B0000000-0000-0000-0000-000000000001} 50 60 1 0 70 80" },
                          Lire(@"buildings/new_agn/0301232313400.agn"));
-            Assert.Contains("- 1 dalles FS9 de type AgenT\r\n- 1 dalles FS9 de type Annotator\r\n- 1 dalles FSX", Ctl<TextBox>(frm, "textBox_status").Text);
+            Assert.Equal(new[] { "Location 03012323135", "Version 1091777331" }, Lire(@"buildings/new_agn/0301232313500.agn"));
+            Assert.Contains("- 1 dalles FS9 de type AgenT\r\n- 1 dalles FS9 de type Annotator\r\n- 2 dalles FSX", Ctl<TextBox>(frm, "textBox_status").Text);
         }
 
         [Fact]
@@ -79,6 +81,21 @@ namespace ValneRen.Tests
             Assert.False(System.IO.File.Exists(System.IO.Path.Combine(dossier, @"merge/0301232313400.agn")));
             Assert.False(System.IO.File.Exists(System.IO.Path.Combine(dossier, @"merge/0301232313900.agn")));
             Assert.Contains("Nombre de dalles combinés crées: 3\r\nNombre de dalles non traitées: 1", Ctl<TextBox>(frm, "textBox_status").Text);
+        }
+
+        [Fact]
+        public void Combiner_accepte_une_dalle_vide_ou_sans_ligne_AGN()
+        {
+            Frm_principal frm = Ouvrir();
+            Ecrire(@"buildings/0301232313200.agn", "Location 03012323132", "Version 1091777331");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dossier, @"buildings/0301232313300.agn"), "");
+            Ecrire(@"vegetal/0301232313200.agn", "Location 03012323132", "Version 1091777331", vegetation);
+            Ecrire(@"vegetal/0301232313300.agn", "Location 03012323133", "Version 1091777331", vegetation);
+
+            Cliquer(frm, "btn_combine");
+
+            Assert.Equal(new[] { "Location 03012323132", "Version 1091777331", "AGNBuildingHeight 0.00 0.00 0.00 0.00", vegetation }, Lire(@"merge/0301232313200.agn"));
+            Assert.Equal(new[] { "Location 03012323133", "Version 1091777331", "AGNBuildingHeight 0.00 0.00 0.00 0.00", vegetation }, Lire(@"merge/0301232313300.agn"));
         }
 
         [Fact]
