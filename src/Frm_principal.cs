@@ -892,7 +892,7 @@ namespace ValneRen
         int pos_deb;
         int carac;
 
-        System.IO.StreamReader Chrg_cfg = new System.IO.StreamReader (appPath + "//ValneRen.ini",System.Text.Encoding.Default);
+        System.IO.StringReader Chrg_cfg = new System.IO.StringReader (System.IO.File.ReadAllText(appPath + "//ValneRen.ini",System.Text.Encoding.Default)); // fichier lu puis fermé aussitôt
 
         // Repertoire des dalles
         Stg_a_trier = Chrg_cfg.ReadLine();

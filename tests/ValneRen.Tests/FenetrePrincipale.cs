@@ -51,6 +51,20 @@ namespace ValneRen.Tests
         }
 
         [Fact]
+        public void Une_ligne_mal_formee_ne_laisse_pas_ValneRen_ini_ouvert()
+        {
+            string chemin = System.IO.Path.Combine(dossier, "ValneRen.ini");
+            string[] ini = Lire("ValneRen.ini");
+            ini[6] = "oui";
+            Ecrire("ValneRen.ini", ini);
+
+            Assert.ThrowsAny<System.Exception>(() => Ouvrir()); // Mono ferme la fenêtre après l'erreur de lecture
+
+            System.IO.File.Open(chemin, System.IO.FileMode.Open, System.IO.FileAccess.Write, System.IO.FileShare.None).Dispose();
+            System.IO.File.Delete(chemin); // rien à enregistrer à la fermeture finale
+        }
+
+        [Fact]
         public void Un_dossier_d_importation_disparu_ne_ferme_pas_le_programme()
         {
             string[] ini = Lire("ValneRen.ini");
