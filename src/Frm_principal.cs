@@ -1952,9 +1952,9 @@ namespace ValneRen
                     System.IO.File.Copy(repertoire_source + @"\" + val, repertoire_dest + @"\" + val, true);
                     System.Threading.Thread.Sleep(100);
                 }
-                toolStripStatusLabel2.Text = "";
-                toolStripProgressBar2.Value = 0;
             }
+        toolStripStatusLabel2.Text = "";
+        toolStripProgressBar2.Value = 0;
         
         Aff_status();
     }
